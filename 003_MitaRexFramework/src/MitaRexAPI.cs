@@ -424,7 +424,7 @@ namespace MitaRex.Framework
         /// Every public method passes its raw reply through here; it returns the inner XML of the
         /// root on success and throws otherwise.
         /// </summary>
-        private string HandleApiResponse(string content)
+        internal static string HandleApiResponse(string content)
         {
             string xmlContent = string.Empty;
             XmlDocument response = new XmlDocument();

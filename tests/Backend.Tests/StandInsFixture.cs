@@ -1,0 +1,31 @@
+using System.ServiceModel;
+using eBay.Services.Finding;
+using StandIns;
+using Xunit;
+
+namespace Backend.Tests;
+
+/// <summary>The stand-ins' server, on a port of the tests' own, for every test class that needs it.</summary>
+public sealed class StandInsFixture : IDisposable
+{
+    public const int Port = 5181;
+    public static readonly string Url = "http://127.0.0.1:" + Port;
+
+    public StandInsFixture()
+    {
+        Server = new StandInServer(Port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "catalogue.xml"));
+    }
+
+    public StandInServer Server { get; }
+
+    /// <summary>The Finding client as the program builds it: basicHttpBinding to the service's address.</summary>
+    public static FindingServicePortTypeClient FindingClient()
+        => new FindingServicePortTypeClient(new BasicHttpBinding(), new EndpointAddress(Url + "/services/search/FindingService/v1"));
+
+    public void Dispose() => Server.Dispose();
+}
+
+[CollectionDefinition("stand-ins")]
+public sealed class StandInsCollection : ICollectionFixture<StandInsFixture>
+{
+}
