@@ -159,7 +159,7 @@ namespace sylaRix
             // 
             this.gridListings.AllowUserToAddRows = false;
             this.gridListings.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.gridListings.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+            this.gridListings.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.gridListings.Location = new System.Drawing.Point(12, 75);
             this.gridListings.Name = "gridListings";
             this.gridListings.ReadOnly = true;

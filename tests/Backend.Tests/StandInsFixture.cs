@@ -18,7 +18,10 @@ public sealed class StandInsFixture : IDisposable
 
     public StandInServer Server { get; }
 
-    /// <summary>The Finding client as the program builds it: basicHttpBinding to the service's address.</summary>
+    /// <summary>
+    /// The Finding client with the program's binding and address. Under Mono, WCF reads its endpoints from
+    /// the entry program's config, which in a test run is the test host's, so they are given here.
+    /// </summary>
     public static FindingServicePortTypeClient FindingClient()
         => new FindingServicePortTypeClient(new BasicHttpBinding(), new EndpointAddress(Url + "/services/search/FindingService/v1"));
 
