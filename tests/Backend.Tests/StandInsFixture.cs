@@ -14,6 +14,9 @@ public sealed class StandInsFixture : IDisposable
     public StandInsFixture()
     {
         Server = new StandInServer(Port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "catalogue.xml"));
+
+        // The program's settings come from the entry program's config, which in a test run is the test host's.
+        sylaRix.Properties.Settings.Default["OAuthUrl"] = Url + "/oauth";
     }
 
     public StandInServer Server { get; }
