@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using System.Data;
 using System.Windows.Forms;
 using eBay.Services.Finding;
-using global::Telegram.Bot;
 using NLog;
 using sylaRix.Add;
 using sylaRix.Auth;
@@ -44,7 +43,7 @@ namespace sylaRix
 
             var settings = Settings.Default;
             if (!string.IsNullOrEmpty(settings.TelegramBotToken) && !string.IsNullOrEmpty(settings.TelegramChatId))
-                _telegram = new TelegramSender(new TelegramBotClient(new TelegramBotClientOptions(settings.TelegramBotToken, settings.TelegramApiUrl)), settings.TelegramMessagesPerMinute);
+                _telegram = new TelegramSender(settings.TelegramBotToken, settings.TelegramApiUrl, settings.TelegramMessagesPerMinute);
 
             var filters = FilterStore.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "filters.txt"));
             _search = new ListingSearch(() => new FindingServicePortTypeClient(), _results, filters, _telegram, settings.TelegramChatId, CountryProvider.GetEbaySite(settings.Site));

@@ -1230,6 +1230,7 @@ namespace sylaRix
             this.Controls.Add(this.btnSaveAuthToken);
             this.Controls.Add(this.ribbonControl1);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.KeyPreview = true;
             this.Name = "FormAuth";
             this.Ribbon = this.ribbonControl1;
             this.Text = "eBay Account Authentication";

@@ -38,15 +38,26 @@ namespace DevExpress.XtraEditors
 
     public class LabelControl : Label
     {
+        private LabelAutoSizeMode autoSizeMode;
+
         public LabelControl()
         {
             Appearance = new AppearanceObject(this);
+            AutoSize = true;
         }
 
         public AppearanceObject Appearance { get; }
 
-        /// <summary>Vertical keeps the width and wraps the text inside it, as a plain Label does.</summary>
-        public LabelAutoSizeMode AutoSizeMode { get; set; }
+        /// <summary>The label grows with its text, except Vertical and None, which keep the width and wrap the text in it.</summary>
+        public LabelAutoSizeMode AutoSizeMode
+        {
+            get => autoSizeMode;
+            set
+            {
+                autoSizeMode = value;
+                AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal;
+            }
+        }
     }
 
     public class HyperlinkLabelControl : LabelControl
@@ -54,7 +65,6 @@ namespace DevExpress.XtraEditors
         public HyperlinkLabelControl()
         {
             ForeColor = Color.Blue;
-            AutoSize = true;
         }
 
         public string ToolTip

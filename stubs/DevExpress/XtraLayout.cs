@@ -53,7 +53,7 @@ namespace DevExpress.XtraLayout
 
         public void BeginInit() { }
 
-        /// <summary>Places every item's caption and control once the designer has set them all.</summary>
+        /// <summary>Places every item's caption and control once the designer has set them all, with room for an error icon.</summary>
         public void EndInit()
         {
             foreach (var item in Root.Items)
@@ -64,7 +64,7 @@ namespace DevExpress.XtraLayout
                 var y = lci.Location.Y + Margin;
                 var caption = new Label { Text = lci.Text, Location = new Point(x, y + 3), Size = new Size(lci.TextSize.Width, lci.Size.Height - 4) };
                 Controls.Add(caption);
-                lci.Control.SetBounds(x + lci.TextSize.Width + 4, y, lci.Size.Width - lci.TextSize.Width - 8, lci.Size.Height - 4);
+                lci.Control.SetBounds(x + lci.TextSize.Width + 4, y, lci.Size.Width - lci.TextSize.Width - 24, lci.Size.Height - 4);
             }
         }
     }

@@ -31,6 +31,8 @@ namespace DevExpress.XtraTab
                 {
                     owner = tabs;
                     index = tabs.TabPages.IndexOf(this);
+                    // Another page is selected first, so that the tab control shows it.
+                    if (tabs.SelectedTab == this && tabs.TabCount > 1) tabs.SelectedIndex = index == 0 ? 1 : 0;
                     tabs.TabPages.Remove(this);
                 }
                 else if (value && owner != null)

@@ -4,7 +4,6 @@ using sylaRix.Intl;
 using sylaRix.Item;
 using sylaRix.Search;
 using sylaRix.Telegram;
-using Telegram.Bot;
 using Xunit;
 
 namespace Backend.Tests;
@@ -27,7 +26,7 @@ public class TelegramTests(StandInsFixture fixture)
     public async Task EachNewListingReachesTheChatOnceWithItsButtonsAtTelegramsPace()
     {
         var chat = new Random().Next(100000, 999999).ToString();
-        using var sender = new TelegramSender(new TelegramBotClient(new TelegramBotClientOptions("123456:TEST-token", StandInsFixture.Url)), 20);
+        using var sender = new TelegramSender("123456:TEST-token", StandInsFixture.Url, 20);
         CacheManager.ClearCache();
         var search = new ListingSearch(StandInsFixture.FindingClient, ResultsGrid.CreateTable(), new List<(XFilterClass, IFilterAction)>(), sender, chat, CountryProvider.GetEbaySite("United Kingdom"));
 

@@ -18,9 +18,10 @@ internal sealed class TelegramSender : IDisposable
     private readonly SemaphoreSlim _arrived = new(0);
     private readonly CancellationTokenSource _closing = new();
 
-    public TelegramSender(ITelegramBotClient bot, int maxMessagesPerMinute)
+    public TelegramSender(string botToken, string apiUrl, int maxMessagesPerMinute)
     {
-        _bot = bot;
+        // The client retries no rate limit itself: the pacer answers them, for every chat.
+        _bot = new TelegramBotClient(new TelegramBotClientOptions(botToken, apiUrl) { RetryCount = 0 });
         _maxMessagesPerMinute = maxMessagesPerMinute;
         Task.Run(RunAsync);
     }
