@@ -29,6 +29,19 @@ public class FormAuthTests
     private static void SetSandbox(bool sandbox) => typeof(Program).GetProperty("Sandbox").SetValue(null, sandbox);
 
     [Fact]
+    public void TheMainWindowOpensAndAsksForKeywordsBeforeItSearches()
+    {
+        using var main = new Form1();
+        main.Show();
+        Application.DoEvents();
+
+        Get<SimpleButton>(main, "btnSearch").PerformClick();
+
+        Assert.Equal("Enter keywords to search for.", Get<LabelControl>(main, "lblStatus").Text);
+        Assert.Equal(7, Get<DataGridView>(main, "gridListings").Columns.Count);
+    }
+
+    [Fact]
     public void TheSessionSignInLinksTheAccount()
     {
         using var form = new FormAuth(null, new Authenticator());
