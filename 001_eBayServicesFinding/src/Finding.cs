@@ -308,7 +308,7 @@ namespace eBay.Services.Finding
         findItemsForFavoriteSearchResponse1 findItemsForFavoriteSearch(findItemsForFavoriteSearchRequest1 request);
 
         // CODEGEN: Generating message contract since the wrapper namespace (http://www.ebay.com/marketplace/search/v1/services) of message findCompletedItemsRequest does not match the default value ()
-        [global::System.ServiceModel.OperationContractAttribute(Action="http://www.ebay.com/marketplace/search/v1/services/findItemsAdvanced", ReplyAction="*")]
+        [global::System.ServiceModel.OperationContractAttribute(Action="http://www.ebay.com/marketplace/search/v1/services/findCompletedItems", ReplyAction="*")]
         [global::System.ServiceModel.ServiceKnownTypeAttribute(typeof(eBay.Services.Finding.BaseServiceRequest))]
         [global::System.ServiceModel.ServiceKnownTypeAttribute(typeof(eBay.Services.Finding.BaseServiceResponse))]
         [global::System.ServiceModel.XmlSerializerFormatAttribute()]

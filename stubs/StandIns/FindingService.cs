@@ -1,6 +1,7 @@
 // Replacement of eBay's Finding service: answers every operation of FindingServicePortType from
 // the listings and saved searches of a catalogue file. Operations are told apart by the body's
-// element; requests and answers are the client's own types, written by XmlSerializer.
+// element, and a SOAPAction that names another operation is refused; requests and answers are
+// the client's own types, written by XmlSerializer.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -24,7 +25,7 @@ namespace StandIns
                 catalogue = (Catalogue)new XmlSerializer(typeof(Catalogue)).Deserialize(stream);
         }
 
-        public Reply Handle(string soap)
+        public Reply Handle(string soap, string action)
         {
             var doc = new XmlDocument();
             doc.LoadXml(soap);
@@ -36,6 +37,10 @@ namespace StandIns
             var requestType = typeof(BaseServiceRequest).Assembly.GetType("eBay.Services.Finding." + char.ToUpper(operation[0]) + operation.Substring(1));
             var request = new XmlSerializer(requestType, new XmlRootAttribute(operation) { Namespace = element.NamespaceURI }).Deserialize(new XmlNodeReader(element));
             Console.WriteLine("finding: " + operation);
+            var expected = Namespace + "/" + operation.Substring(0, operation.Length - "Request".Length);
+            if (action != null && action.Trim('"') != expected)
+                return new Reply(500, "text/xml; charset=utf-8", "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><s:Fault>" +
+                    "<faultcode>s:Client</faultcode><faultstring>SOAPAction " + action + " does not name " + operation + "</faultstring></s:Fault></s:Body></s:Envelope>");
 
             var response = Answer(request);
             response.version = Version;

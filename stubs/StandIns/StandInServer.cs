@@ -54,7 +54,7 @@ namespace StandIns
             Reply reply;
             try
             {
-                if (path.StartsWith("/services/search/FindingService")) reply = Finding.Handle(body);
+                if (path.StartsWith("/services/search/FindingService")) reply = Finding.Handle(body, request.Headers["SOAPAction"]);
                 else if (path.StartsWith("/Api/")) reply = Licence.Handle(request.QueryString["method"]);
                 else if (path.StartsWith("/oauth/")) reply = OAuth.Handle(path.Substring(7), request, body);
                 else if (path.StartsWith("/bot")) reply = Telegram.Handle(path, body);
