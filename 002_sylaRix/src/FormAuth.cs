@@ -458,18 +458,18 @@ namespace sylaRix
                     if (tsStatus.Status == TokenStatusCodeType.Active)
                     {
                         var getUser = new GetUserCall(_apiContext);
-                        var user = await Task.Run(() =>
+                        UserType user;
+                        try
                         {
-                            try
-                            {
-                                return getUser.GetUser();
-                            }
-                            catch (System.Exception ex)
-                            {
-                                XtraMessageBox.Show(this, ex.Message);
-                                return null;
-                            }
-                        });
+                            user = await Task.Run(() => getUser.GetUser());
+                        }
+                        catch (System.Exception ex)
+                        {
+                            // Shown on the UI thread after the await; the outer catch then reports
+                            // the token as not authenticated, so Save stays disabled.
+                            XtraMessageBox.Show(this, ex.Message);
+                            throw;
+                        }
                         EbayAccount.TokenPo = _token;
 
                         if (user?.UserID != null) EbayAccount.UserName = user.UserID;
@@ -596,13 +596,14 @@ namespace sylaRix
 
         private void SaveShippingAddress()
         {
-            var acc = _authenticator.GetEBayAccount();
+            // The address is kept on the authenticator's account, where LoadShippingAddress reads
+            // it; before any sign-in has given the authenticator an account, the form's own is used.
+            var acc = _authenticator.GetEBayAccount() ?? EbayAccount;
             if (acc.ShippingAddress == null)
             {
-                EbayAccount.ShippingAddress = new ShippingAddress();
+                acc.ShippingAddress = new ShippingAddress();
             }
 
-            // Fields are written only into the address held by the authenticator's account.
             if (acc.ShippingAddress != null)
             {
                 acc.ShippingAddress.addressLine1 = lciAddressLine1.Control.Text;

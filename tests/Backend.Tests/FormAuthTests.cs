@@ -1,6 +1,7 @@
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
 using sylaRix;
 using sylaRix.Auth;
 using sylaRix.Components;
@@ -102,6 +103,31 @@ public class FormAuthTests
                 Assert.Equal("Boston", Get<TextEdit>(again, "textEdit3").Text);
                 Assert.True(Get<SimpleButton>(again, "btnSaveAuthToken").Enabled);
             }
+        }
+        finally
+        {
+            SetSandbox(false);
+        }
+    }
+
+    [Fact]
+    public void InSandboxAnAddressSavedBeforeSignInIsShownAgain()
+    {
+        var authenticator = new Authenticator();
+        SetSandbox(true);
+        try
+        {
+            using (var form = new FormAuth(null, authenticator))
+            {
+                form.Show();
+                PumpUntil(() => Get<SimpleButton>(form, "btnxEbayDoAuth").Enabled);
+                foreach (var (field, text) in new[] { ("lciFullName", "Ann Lee"), ("lciPhone", "555 0100"), ("lciAddressLine1", "1 Main St"), ("lciCity", "Boston"), ("lciPostalCode", "02101"), ("lciState", "MA") })
+                    Get<LayoutControlItem>(form, field).Control.Text = text;
+                Get<SimpleButton>(form, "btnSaveAuthToken").PerformClick();
+            }
+
+            using var again = new FormAuth(null, authenticator);
+            Assert.Equal("Boston", Get<TextEdit>(again, "textEdit3").Text);
         }
         finally
         {

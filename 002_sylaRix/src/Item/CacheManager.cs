@@ -42,7 +42,9 @@ internal static class CacheManager
         while (SubSearchItemCache.Count > 0)
         {
             var item = SubSearchItemCache.FirstOrDefault();
-            SubSearchItemCache.TryRemove(item.Key, out _);
+            // The eviction timer may empty the cache after the count check, leaving no key.
+            if (item.Key != null)
+                SubSearchItemCache.TryRemove(item.Key, out _);
         }
     }
 
