@@ -138,9 +138,8 @@ namespace MitaRex.Framework
         {
             try
             {
-                // This is a cast, not a conversion: a boxed number throws and yields the default,
-                // while null comes back as null, not as the default.
-                return (string)val;
+                // Null yields the default; any other value, a boxed number too, gives its text.
+                return val?.ToString() ?? defaultValue;
             }
             catch
             {

@@ -157,4 +157,11 @@ public class LicenceTests
         Assert.Equal("BA7816BF8F01CFEA414140DE5DAE2223B00361A396177A9CB410FF61F20015AD", FileChecksum.GetSHA256Checksum(bytes));
         Assert.Equal(FileChecksum.GetSHA256Checksum(bytes), FileChecksum.GetSHA256Checksum(file));
     }
+
+    [Fact]
+    public void TheStringConverterGivesTheDefaultForNullAndTheTextOfAnyOtherValue()
+    {
+        Assert.Equal("none", PrimitiveConvert.ToString(null, "none"));
+        Assert.Equal("42", PrimitiveConvert.ToString(42, "none"));
+    }
 }
