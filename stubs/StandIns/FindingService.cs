@@ -32,15 +32,16 @@ namespace StandIns
             var body = doc.DocumentElement.ChildNodes.OfType<XmlElement>().First(e => e.LocalName == "Body");
             var element = body.ChildNodes.OfType<XmlElement>().First();
 
-            // Under Mono the wrapper element comes without its namespace; its children carry it.
             var operation = element.LocalName;
-            var requestType = typeof(BaseServiceRequest).Assembly.GetType("eBay.Services.Finding." + char.ToUpper(operation[0]) + operation.Substring(1));
-            var request = new XmlSerializer(requestType, new XmlRootAttribute(operation) { Namespace = element.NamespaceURI }).Deserialize(new XmlNodeReader(element));
+            var name = operation.Substring(0, operation.Length - "Request".Length);
             Console.WriteLine("finding: " + operation);
-            var expected = Namespace + "/" + operation.Substring(0, operation.Length - "Request".Length);
-            if (action != null && action.Trim('"') != expected)
+            if (action != null && action.Trim('"') != Namespace + "/" + name)
                 return new Reply(500, "text/xml; charset=utf-8", "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><s:Fault>" +
                     "<faultcode>s:Client</faultcode><faultstring>SOAPAction " + action + " does not name " + operation + "</faultstring></s:Fault></s:Body></s:Envelope>");
+
+            // Under Mono the wrapper element comes without its namespace; its children carry it.
+            var requestType = typeof(BaseServiceRequest).Assembly.GetType("eBay.Services.Finding." + char.ToUpper(operation[0]) + operation.Substring(1));
+            var request = new XmlSerializer(requestType, new XmlRootAttribute(operation) { Namespace = element.NamespaceURI }).Deserialize(new XmlNodeReader(element));
 
             var response = Answer(request);
             response.version = Version;
@@ -51,8 +52,7 @@ namespace StandIns
             {
                 xml.WriteStartElement("s", "Envelope", "http://schemas.xmlsoap.org/soap/envelope/");
                 xml.WriteStartElement("s", "Body", "http://schemas.xmlsoap.org/soap/envelope/");
-                var name = operation.Substring(0, operation.Length - "Request".Length) + "Response";
-                new XmlSerializer(response.GetType(), new XmlRootAttribute(name) { Namespace = element.NamespaceURI }).Serialize(xml, response);
+                new XmlSerializer(response.GetType(), new XmlRootAttribute(name + "Response") { Namespace = element.NamespaceURI }).Serialize(xml, response);
                 xml.WriteEndElement();
                 xml.WriteEndElement();
             }
