@@ -67,11 +67,11 @@ namespace sylaRix
         private TextEdit txtFullName;
         private DevExpress.XtraEditors.DXErrorProvider.DXValidationProvider dxValidationProvider1;
         private TextEdit txtCountry;
-        private TextEdit textEdit2;
-        private TextEdit textEdit1;
-        private TextEdit textEdit8;
-        private TextEdit textEdit3;
-        private TextEdit textEdit7;
+        private TextEdit txtAddressLine2;
+        private TextEdit txtAddressLine1;
+        private TextEdit txtState;
+        private TextEdit txtCity;
+        private TextEdit txtPostalCode;
         private TextEdit txtPhone;
         private LayoutControlItem lciFullName;
         private LayoutControlItem lciCountry;
@@ -711,11 +711,11 @@ namespace sylaRix
             this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
             this.txtFullName = new DevExpress.XtraEditors.TextEdit();
             this.txtCountry = new DevExpress.XtraEditors.TextEdit();
-            this.textEdit2 = new DevExpress.XtraEditors.TextEdit();
-            this.textEdit1 = new DevExpress.XtraEditors.TextEdit();
-            this.textEdit8 = new DevExpress.XtraEditors.TextEdit();
-            this.textEdit3 = new DevExpress.XtraEditors.TextEdit();
-            this.textEdit7 = new DevExpress.XtraEditors.TextEdit();
+            this.txtAddressLine2 = new DevExpress.XtraEditors.TextEdit();
+            this.txtAddressLine1 = new DevExpress.XtraEditors.TextEdit();
+            this.txtState = new DevExpress.XtraEditors.TextEdit();
+            this.txtCity = new DevExpress.XtraEditors.TextEdit();
+            this.txtPostalCode = new DevExpress.XtraEditors.TextEdit();
             this.txtPhone = new DevExpress.XtraEditors.TextEdit();
             this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
             this.lciFullName = new DevExpress.XtraLayout.LayoutControlItem();
@@ -744,11 +744,11 @@ namespace sylaRix
             this.layoutControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtFullName.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtCountry.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit2.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit1.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit8.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit3.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit7.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtAddressLine2.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtAddressLine1.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtState.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCity.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtPostalCode.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtPhone.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lciFullName)).BeginInit();
@@ -919,11 +919,11 @@ namespace sylaRix
             // 
             this.layoutControl1.Controls.Add(this.txtFullName);
             this.layoutControl1.Controls.Add(this.txtCountry);
-            this.layoutControl1.Controls.Add(this.textEdit2);
-            this.layoutControl1.Controls.Add(this.textEdit1);
-            this.layoutControl1.Controls.Add(this.textEdit8);
-            this.layoutControl1.Controls.Add(this.textEdit3);
-            this.layoutControl1.Controls.Add(this.textEdit7);
+            this.layoutControl1.Controls.Add(this.txtAddressLine2);
+            this.layoutControl1.Controls.Add(this.txtAddressLine1);
+            this.layoutControl1.Controls.Add(this.txtState);
+            this.layoutControl1.Controls.Add(this.txtCity);
+            this.layoutControl1.Controls.Add(this.txtPostalCode);
             this.layoutControl1.Controls.Add(this.txtPhone);
             this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.layoutControl1.Location = new System.Drawing.Point(0, 0);
@@ -958,65 +958,65 @@ namespace sylaRix
             this.txtCountry.TabIndex = 23;
             this.txtCountry.EditValueChanged += new System.EventHandler(this.ValidateOnTextChange);
             // 
-            // textEdit2
+            // txtAddressLine2
             // 
-            this.textEdit2.Location = new System.Drawing.Point(85, 84);
-            this.textEdit2.Name = "textEdit2";
-            this.textEdit2.Size = new System.Drawing.Size(306, 20);
-            this.textEdit2.StyleController = this.layoutControl1;
-            this.textEdit2.TabIndex = 21;
-            this.textEdit2.EditValueChanged += new System.EventHandler(this.ValidateOnTextChange);
+            this.txtAddressLine2.Location = new System.Drawing.Point(85, 84);
+            this.txtAddressLine2.Name = "txtAddressLine2";
+            this.txtAddressLine2.Size = new System.Drawing.Size(306, 20);
+            this.txtAddressLine2.StyleController = this.layoutControl1;
+            this.txtAddressLine2.TabIndex = 21;
+            this.txtAddressLine2.EditValueChanged += new System.EventHandler(this.ValidateOnTextChange);
             // 
-            // textEdit1
+            // txtAddressLine1
             // 
-            this.textEdit1.Location = new System.Drawing.Point(85, 60);
-            this.textEdit1.Name = "textEdit1";
-            this.textEdit1.Size = new System.Drawing.Size(306, 20);
-            this.textEdit1.StyleController = this.layoutControl1;
-            this.textEdit1.TabIndex = 20;
+            this.txtAddressLine1.Location = new System.Drawing.Point(85, 60);
+            this.txtAddressLine1.Name = "txtAddressLine1";
+            this.txtAddressLine1.Size = new System.Drawing.Size(306, 20);
+            this.txtAddressLine1.StyleController = this.layoutControl1;
+            this.txtAddressLine1.TabIndex = 20;
             conditionValidationRule2.ConditionOperator = DevExpress.XtraEditors.DXErrorProvider.ConditionOperator.IsNotBlank;
             conditionValidationRule2.ErrorText = "This value is not valid";
             conditionValidationRule2.Value1 = "<Null>";
-            this.dxValidationProvider1.SetValidationRule(this.textEdit1, conditionValidationRule2);
-            this.textEdit1.EditValueChanged += new System.EventHandler(this.ValidateOnTextChange);
+            this.dxValidationProvider1.SetValidationRule(this.txtAddressLine1, conditionValidationRule2);
+            this.txtAddressLine1.EditValueChanged += new System.EventHandler(this.ValidateOnTextChange);
             // 
-            // textEdit8
+            // txtState
             // 
-            this.textEdit8.Location = new System.Drawing.Point(212, 132);
-            this.textEdit8.Name = "textEdit8";
-            this.textEdit8.Size = new System.Drawing.Size(51, 20);
-            this.textEdit8.StyleController = this.layoutControl1;
-            this.textEdit8.TabIndex = 27;
+            this.txtState.Location = new System.Drawing.Point(212, 132);
+            this.txtState.Name = "txtState";
+            this.txtState.Size = new System.Drawing.Size(51, 20);
+            this.txtState.StyleController = this.layoutControl1;
+            this.txtState.TabIndex = 27;
             conditionValidationRule3.ConditionOperator = DevExpress.XtraEditors.DXErrorProvider.ConditionOperator.IsNotBlank;
             conditionValidationRule3.ErrorText = "This value is not valid";
-            this.dxValidationProvider1.SetValidationRule(this.textEdit8, conditionValidationRule3);
-            this.textEdit8.EditValueChanged += new System.EventHandler(this.ValidateOnTextChange);
+            this.dxValidationProvider1.SetValidationRule(this.txtState, conditionValidationRule3);
+            this.txtState.EditValueChanged += new System.EventHandler(this.ValidateOnTextChange);
             // 
-            // textEdit3
+            // txtCity
             // 
-            this.textEdit3.Location = new System.Drawing.Point(85, 108);
-            this.textEdit3.Name = "textEdit3";
-            this.textEdit3.Size = new System.Drawing.Size(306, 20);
-            this.textEdit3.StyleController = this.layoutControl1;
-            this.textEdit3.TabIndex = 22;
+            this.txtCity.Location = new System.Drawing.Point(85, 108);
+            this.txtCity.Name = "txtCity";
+            this.txtCity.Size = new System.Drawing.Size(306, 20);
+            this.txtCity.StyleController = this.layoutControl1;
+            this.txtCity.TabIndex = 22;
             conditionValidationRule4.ConditionOperator = DevExpress.XtraEditors.DXErrorProvider.ConditionOperator.IsNotBlank;
             conditionValidationRule4.ErrorText = "This value is not valid";
-            this.dxValidationProvider1.SetValidationRule(this.textEdit3, conditionValidationRule4);
-            this.textEdit3.EditValueChanged += new System.EventHandler(this.ValidateOnTextChange);
+            this.dxValidationProvider1.SetValidationRule(this.txtCity, conditionValidationRule4);
+            this.txtCity.EditValueChanged += new System.EventHandler(this.ValidateOnTextChange);
             // 
-            // textEdit7
+            // txtPostalCode
             // 
-            this.textEdit7.Location = new System.Drawing.Point(85, 132);
-            this.textEdit7.Name = "textEdit7";
-            this.textEdit7.Properties.Mask.EditMask = "\\d\\d\\d\\d\\d(-\\d\\d\\d\\d)?";
-            this.textEdit7.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
-            this.textEdit7.Size = new System.Drawing.Size(50, 20);
-            this.textEdit7.StyleController = this.layoutControl1;
-            this.textEdit7.TabIndex = 26;
+            this.txtPostalCode.Location = new System.Drawing.Point(85, 132);
+            this.txtPostalCode.Name = "txtPostalCode";
+            this.txtPostalCode.Properties.Mask.EditMask = "\\d\\d\\d\\d\\d(-\\d\\d\\d\\d)?";
+            this.txtPostalCode.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.txtPostalCode.Size = new System.Drawing.Size(50, 20);
+            this.txtPostalCode.StyleController = this.layoutControl1;
+            this.txtPostalCode.TabIndex = 26;
             conditionValidationRule5.ConditionOperator = DevExpress.XtraEditors.DXErrorProvider.ConditionOperator.IsNotBlank;
             conditionValidationRule5.ErrorText = "This value is not valid";
-            this.dxValidationProvider1.SetValidationRule(this.textEdit7, conditionValidationRule5);
-            this.textEdit7.EditValueChanged += new System.EventHandler(this.ValidateOnTextChange);
+            this.dxValidationProvider1.SetValidationRule(this.txtPostalCode, conditionValidationRule5);
+            this.txtPostalCode.EditValueChanged += new System.EventHandler(this.ValidateOnTextChange);
             // 
             // txtPhone
             // 
@@ -1073,7 +1073,7 @@ namespace sylaRix
             // 
             // lciAddressLine2
             // 
-            this.lciAddressLine2.Control = this.textEdit2;
+            this.lciAddressLine2.Control = this.txtAddressLine2;
             this.lciAddressLine2.CustomizationFormText = "Address Line 2";
             this.lciAddressLine2.Location = new System.Drawing.Point(0, 72);
             this.lciAddressLine2.Name = "lciAddressLine2";
@@ -1083,7 +1083,7 @@ namespace sylaRix
             // 
             // lciAddressLine1
             // 
-            this.lciAddressLine1.Control = this.textEdit1;
+            this.lciAddressLine1.Control = this.txtAddressLine1;
             this.lciAddressLine1.CustomizationFormText = "Address Line 1";
             this.lciAddressLine1.Location = new System.Drawing.Point(0, 48);
             this.lciAddressLine1.Name = "lciAddressLine1";
@@ -1093,7 +1093,7 @@ namespace sylaRix
             // 
             // lciCity
             // 
-            this.lciCity.Control = this.textEdit3;
+            this.lciCity.Control = this.txtCity;
             this.lciCity.CustomizationFormText = "City";
             this.lciCity.Location = new System.Drawing.Point(0, 96);
             this.lciCity.Name = "lciCity";
@@ -1122,7 +1122,7 @@ namespace sylaRix
             // 
             // lciPostalCode
             // 
-            this.lciPostalCode.Control = this.textEdit7;
+            this.lciPostalCode.Control = this.txtPostalCode;
             this.lciPostalCode.CustomizationFormText = "Postal Code";
             this.lciPostalCode.Location = new System.Drawing.Point(0, 120);
             this.lciPostalCode.Name = "lciPostalCode";
@@ -1132,7 +1132,7 @@ namespace sylaRix
             // 
             // lciState
             // 
-            this.lciState.Control = this.textEdit8;
+            this.lciState.Control = this.txtState;
             this.lciState.CustomizationFormText = "State";
             this.lciState.Location = new System.Drawing.Point(127, 120);
             this.lciState.Name = "lciState";
@@ -1247,11 +1247,11 @@ namespace sylaRix
             this.layoutControl1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.txtFullName.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtCountry.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit2.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit1.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit8.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit3.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit7.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtAddressLine2.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtAddressLine1.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtState.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCity.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtPostalCode.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtPhone.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lciFullName)).EndInit();

@@ -88,7 +88,7 @@ public class FormAuthTests
                 PumpUntil(() => Get<SimpleButton>(form, "btnSaveAuthToken").Enabled);
 
                 Assert.StartsWith("sandbox_user_", form.EbayAccount.UserName);
-                var city = Get<TextEdit>(form, "textEdit3");
+                var city = Get<TextEdit>(form, "txtCity");
                 Assert.Equal("New York", city.Text);
                 city.Text = "";
                 Assert.False(Get<SimpleButton>(form, "btnSaveAuthToken").Enabled);
@@ -100,7 +100,7 @@ public class FormAuthTests
             Assert.Equal("Boston", authenticator.GetEBayAccount().ShippingAddress.city);
             using (var again = new FormAuth(authenticator.GetEBayAccount(), authenticator))
             {
-                Assert.Equal("Boston", Get<TextEdit>(again, "textEdit3").Text);
+                Assert.Equal("Boston", Get<TextEdit>(again, "txtCity").Text);
                 Assert.True(Get<SimpleButton>(again, "btnSaveAuthToken").Enabled);
             }
         }
@@ -127,7 +127,7 @@ public class FormAuthTests
             }
 
             using var again = new FormAuth(null, authenticator);
-            Assert.Equal("Boston", Get<TextEdit>(again, "textEdit3").Text);
+            Assert.Equal("Boston", Get<TextEdit>(again, "txtCity").Text);
         }
         finally
         {
