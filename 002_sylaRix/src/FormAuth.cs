@@ -45,13 +45,13 @@ namespace sylaRix
         private DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl1;
         private SimpleButton btnSaveAuthToken;
         private SimpleButton btnConfirmAuth;
-        private SimpleButton btnxEbayDoAuth;
+        private SimpleButton btnEbayDoAuth;
         private LabelControl labelControl1;
         private LabelControl labelControl2;
         private LabelControl labelControl3;
         private LabelControl lblValSessionStatus;
         private LabelControl lblStatusCurrent;
-        private ComboBoxEdit boxCustomColumnSite;
+        private ComboBoxEdit boxEbaySite;
         private HyperlinkLabelControl hyperlinkLabelControl1;
         private DevExpress.XtraTab.XtraTabControl tabShippingAndBrowser;
         private DevExpress.XtraTab.XtraTabPage tabPageBrowser;
@@ -116,7 +116,7 @@ namespace sylaRix
 
         private void FormAuth_Load(object sender, EventArgs e)
         {
-            boxCustomColumnSite.Properties.Items.AddRange(CountryProvider.GetEbaySiteNameList());
+            boxEbaySite.Properties.Items.AddRange(CountryProvider.GetEbaySiteNameList());
             // The shipping tab appears only in sandbox mode, which matches the only modes that
             // load, validate and save the address.
             tabPageShippingOptions.PageVisible = Program.Sandbox;
@@ -196,8 +196,8 @@ namespace sylaRix
 
                 lblValSessionStatus.Text = En_US.FormAuth_FormAuth_Shown_Connection_established_;
                 lblValSessionStatus.BackColor = System.Windows.Forms.Control.DefaultBackColor;
-                btnxEbayDoAuth.Enabled = true;
-                btnxEbayDoAuth.Font = new System.Drawing.Font(btnxEbayDoAuth.Font.FontFamily, btnxEbayDoAuth.Font.Size, System.Drawing.FontStyle.Bold);
+                btnEbayDoAuth.Enabled = true;
+                btnEbayDoAuth.Font = new System.Drawing.Font(btnEbayDoAuth.Font.FontFamily, btnEbayDoAuth.Font.Size, System.Drawing.FontStyle.Bold);
 
                 if (Program.Sandbox && !string.IsNullOrEmpty(_authenticator.GetEBayAccount()?.UserName))
                 {
@@ -214,7 +214,7 @@ namespace sylaRix
         {
             // "Select" is the combo's initial value from the designer and means no site has been
             // chosen yet.
-            if (boxCustomColumnSite.Text == "Select")
+            if (boxEbaySite.Text == "Select")
             {
                 XtraMessageBox.Show(this, En_US.FormAuth_btnEbayDoAuth_Click_Please__choose_your_eBay_website);
                 return;
@@ -227,14 +227,14 @@ namespace sylaRix
                 OAuthStart();
                 return;
             }
-            AuthAuthStart();
+            AuthNAuthStart();
         }
 
         private void OAuthStart()
         {
             try
             {
-                EBaySite ebaySite = CountryProvider.GetEbaySite(boxCustomColumnSite.Text);
+                EBaySite ebaySite = CountryProvider.GetEbaySite(boxEbaySite.Text);
                 string url = Authenticator.GetOAuthUrl(ebaySite);
 
                 GUI.Browser.LaunchBrowser(EbayAccount?.BrowserPath,url);
@@ -244,8 +244,8 @@ namespace sylaRix
                 btnConfirmAuth.Enabled = true;
                 btnConfirmAuth.Font = new System.Drawing.Font(btnConfirmAuth.Font.FontFamily, btnConfirmAuth.Font.Size,
                     System.Drawing.FontStyle.Bold);
-                btnxEbayDoAuth.Enabled = false;
-                btnxEbayDoAuth.Font = new System.Drawing.Font(btnxEbayDoAuth.Font.FontFamily, btnxEbayDoAuth.Font.Size,
+                btnEbayDoAuth.Enabled = false;
+                btnEbayDoAuth.Font = new System.Drawing.Font(btnEbayDoAuth.Font.FontFamily, btnEbayDoAuth.Font.Size,
                     System.Drawing.FontStyle.Regular);
             }
             catch (System.Exception ex)
@@ -272,7 +272,7 @@ namespace sylaRix
                 }
 
                 EbayAccount = _authenticator.GetEBayAccount();
-                var ebay = CountryProvider.GetEbaySite(boxCustomColumnSite.Text);
+                var ebay = CountryProvider.GetEbaySite(boxEbaySite.Text);
                 // The user lookup uses the OAuth user token against the site picked in the combo.
                 var apiService = new ApiService(ConnectionConfig.GetApiContextPlaceOffer(ebay.SiteCode, _authenticator.GetOAuthUserToken()));
 
@@ -324,16 +324,16 @@ namespace sylaRix
             btnConfirmAuth.Text = "Confirm";
         }
 
-        private void AuthAuthStart()
+        private void AuthNAuthStart()
         {
             try
             {
-                if (boxCustomColumnSite.Text == "Select")
+                if (boxEbaySite.Text == "Select")
                 {
                     XtraMessageBox.Show(this, En_US.FormAuth_btnEbayDoAuth_Click_Please__choose_your_eBay_website);
                     return;
                 }
-                var ebay = CountryProvider.GetEbaySite(boxCustomColumnSite.Text);
+                var ebay = CountryProvider.GetEbaySite(boxEbaySite.Text);
 
                 // A site name the provider does not recognise ends the method without any message.
                 if (ebay == null) return;
@@ -346,8 +346,8 @@ namespace sylaRix
                 btnConfirmAuth.Enabled = true;
                 btnConfirmAuth.Font = new System.Drawing.Font(btnConfirmAuth.Font.FontFamily, btnConfirmAuth.Font.Size,
                     System.Drawing.FontStyle.Bold);
-                btnxEbayDoAuth.Enabled = false;
-                btnxEbayDoAuth.Font = new System.Drawing.Font(btnxEbayDoAuth.Font.FontFamily, btnxEbayDoAuth.Font.Size,
+                btnEbayDoAuth.Enabled = false;
+                btnEbayDoAuth.Font = new System.Drawing.Font(btnEbayDoAuth.Font.FontFamily, btnEbayDoAuth.Font.Size,
                     System.Drawing.FontStyle.Regular);
             }
             catch (System.Exception ex)
@@ -698,13 +698,13 @@ namespace sylaRix
             this.ribbonControl1 = new DevExpress.XtraBars.Ribbon.RibbonControl();
             this.btnSaveAuthToken = new DevExpress.XtraEditors.SimpleButton();
             this.btnConfirmAuth = new DevExpress.XtraEditors.SimpleButton();
-            this.btnxEbayDoAuth = new DevExpress.XtraEditors.SimpleButton();
+            this.btnEbayDoAuth = new DevExpress.XtraEditors.SimpleButton();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
             this.lblValSessionStatus = new DevExpress.XtraEditors.LabelControl();
             this.lblStatusCurrent = new DevExpress.XtraEditors.LabelControl();
-            this.boxCustomColumnSite = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.boxEbaySite = new DevExpress.XtraEditors.ComboBoxEdit();
             this.hyperlinkLabelControl1 = new DevExpress.XtraEditors.HyperlinkLabelControl();
             this.tabShippingAndBrowser = new DevExpress.XtraTab.XtraTabControl();
             this.tabPageShippingOptions = new DevExpress.XtraTab.XtraTabPage();
@@ -736,7 +736,7 @@ namespace sylaRix
             this.lblValBrowser = new DevExpress.XtraEditors.LabelControl();
             this.dxValidationProvider1 = new DevExpress.XtraEditors.DXErrorProvider.DXValidationProvider(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.ribbonControl1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.boxCustomColumnSite.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.boxEbaySite.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.tabShippingAndBrowser)).BeginInit();
             this.tabShippingAndBrowser.SuspendLayout();
             this.tabPageShippingOptions.SuspendLayout();
@@ -813,16 +813,16 @@ namespace sylaRix
             this.btnConfirmAuth.Text = "Confirm";
             this.btnConfirmAuth.Click += new System.EventHandler(this.btnEbayAuthConfirm_Click);
             // 
-            // btnxEbayDoAuth
+            // btnEbayDoAuth
             // 
-            this.btnxEbayDoAuth.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnxEbayDoAuth.Enabled = false;
-            this.btnxEbayDoAuth.Location = new System.Drawing.Point(300, 175);
-            this.btnxEbayDoAuth.Name = "btnxEbayDoAuth";
-            this.btnxEbayDoAuth.Size = new System.Drawing.Size(113, 23);
-            this.btnxEbayDoAuth.TabIndex = 10;
-            this.btnxEbayDoAuth.Text = "Authenticate";
-            this.btnxEbayDoAuth.Click += new System.EventHandler(this.btnEbayDoAuth_Click);
+            this.btnEbayDoAuth.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnEbayDoAuth.Enabled = false;
+            this.btnEbayDoAuth.Location = new System.Drawing.Point(300, 175);
+            this.btnEbayDoAuth.Name = "btnEbayDoAuth";
+            this.btnEbayDoAuth.Size = new System.Drawing.Size(113, 23);
+            this.btnEbayDoAuth.TabIndex = 10;
+            this.btnEbayDoAuth.Text = "Authenticate";
+            this.btnEbayDoAuth.Click += new System.EventHandler(this.btnEbayDoAuth_Click);
             // 
             // labelControl1
             // 
@@ -870,18 +870,18 @@ namespace sylaRix
             this.lblStatusCurrent.TabIndex = 11;
             this.lblStatusCurrent.Text = "\r\n\r\n\r\n\r\n\r\n";
             // 
-            // boxCustomColumnSite
+            // boxEbaySite
             // 
-            this.boxCustomColumnSite.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.boxCustomColumnSite.EditValue = "Select";
-            this.boxCustomColumnSite.Location = new System.Drawing.Point(300, 149);
-            this.boxCustomColumnSite.MenuManager = this.ribbonControl1;
-            this.boxCustomColumnSite.Name = "boxCustomColumnSite";
-            this.boxCustomColumnSite.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.boxEbaySite.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.boxEbaySite.EditValue = "Select";
+            this.boxEbaySite.Location = new System.Drawing.Point(300, 149);
+            this.boxEbaySite.MenuManager = this.ribbonControl1;
+            this.boxEbaySite.Name = "boxEbaySite";
+            this.boxEbaySite.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.boxCustomColumnSite.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.boxCustomColumnSite.Size = new System.Drawing.Size(113, 20);
-            this.boxCustomColumnSite.TabIndex = 15;
+            this.boxEbaySite.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.boxEbaySite.Size = new System.Drawing.Size(113, 20);
+            this.boxEbaySite.TabIndex = 15;
             // 
             // hyperlinkLabelControl1
             // 
@@ -1220,13 +1220,13 @@ namespace sylaRix
             this.ClientSize = new System.Drawing.Size(425, 583);
             this.Controls.Add(this.tabShippingAndBrowser);
             this.Controls.Add(this.hyperlinkLabelControl1);
-            this.Controls.Add(this.boxCustomColumnSite);
+            this.Controls.Add(this.boxEbaySite);
             this.Controls.Add(this.lblValSessionStatus);
             this.Controls.Add(this.labelControl3);
             this.Controls.Add(this.lblStatusCurrent);
             this.Controls.Add(this.labelControl2);
             this.Controls.Add(this.labelControl1);
-            this.Controls.Add(this.btnxEbayDoAuth);
+            this.Controls.Add(this.btnEbayDoAuth);
             this.Controls.Add(this.btnConfirmAuth);
             this.Controls.Add(this.btnSaveAuthToken);
             this.Controls.Add(this.ribbonControl1);
@@ -1239,7 +1239,7 @@ namespace sylaRix
             this.Shown += new System.EventHandler(this.FormAuth_Shown);
             this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FormAuth_KeyPress);
             ((System.ComponentModel.ISupportInitialize)(this.ribbonControl1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.boxCustomColumnSite.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.boxEbaySite.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tabShippingAndBrowser)).EndInit();
             this.tabShippingAndBrowser.ResumeLayout(false);
             this.tabPageShippingOptions.ResumeLayout(false);

@@ -47,10 +47,10 @@ public class FormAuthTests
     {
         using var form = new FormAuth(null, new Authenticator());
         form.Show();
-        PumpUntil(() => Get<SimpleButton>(form, "btnxEbayDoAuth").Enabled);
+        PumpUntil(() => Get<SimpleButton>(form, "btnEbayDoAuth").Enabled);
 
-        Get<ComboBoxEdit>(form, "boxCustomColumnSite").EditValue = "United States";
-        Get<SimpleButton>(form, "btnxEbayDoAuth").PerformClick();
+        Get<ComboBoxEdit>(form, "boxEbaySite").EditValue = "United States";
+        Get<SimpleButton>(form, "btnEbayDoAuth").PerformClick();
         Get<SimpleButton>(form, "btnConfirmAuth").PerformClick();
         PumpUntil(() => Get<SimpleButton>(form, "btnSaveAuthToken").Enabled);
 
@@ -78,11 +78,11 @@ public class FormAuthTests
             {
                 form.EbayAccount.BrowserPath = browser;
                 form.Show();
-                PumpUntil(() => Get<SimpleButton>(form, "btnxEbayDoAuth").Enabled);
+                PumpUntil(() => Get<SimpleButton>(form, "btnEbayDoAuth").Enabled);
                 Assert.False(Get<SimpleButton>(form, "btnSaveAuthToken").Enabled);
 
-                Get<ComboBoxEdit>(form, "boxCustomColumnSite").EditValue = "United States";
-                Get<SimpleButton>(form, "btnxEbayDoAuth").PerformClick();
+                Get<ComboBoxEdit>(form, "boxEbaySite").EditValue = "United States";
+                Get<SimpleButton>(form, "btnEbayDoAuth").PerformClick();
                 Thread.Sleep(1500);
                 Get<SimpleButton>(form, "btnConfirmAuth").PerformClick();
                 PumpUntil(() => Get<SimpleButton>(form, "btnSaveAuthToken").Enabled);
@@ -120,7 +120,7 @@ public class FormAuthTests
             using (var form = new FormAuth(null, authenticator))
             {
                 form.Show();
-                PumpUntil(() => Get<SimpleButton>(form, "btnxEbayDoAuth").Enabled);
+                PumpUntil(() => Get<SimpleButton>(form, "btnEbayDoAuth").Enabled);
                 foreach (var (field, text) in new[] { ("lciFullName", "Ann Lee"), ("lciPhone", "555 0100"), ("lciAddressLine1", "1 Main St"), ("lciCity", "Boston"), ("lciPostalCode", "02101"), ("lciState", "MA") })
                     Get<LayoutControlItem>(form, field).Control.Text = text;
                 Get<SimpleButton>(form, "btnSaveAuthToken").PerformClick();
