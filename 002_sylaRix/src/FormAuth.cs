@@ -124,8 +124,7 @@ namespace sylaRix
 
         private void FormAuth_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // 27 is the Escape character, so Escape closes the dialog.
-            if ((int)e.KeyChar == (int)27)
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 Close();
             }
@@ -487,10 +486,9 @@ namespace sylaRix
 
                     // A missing expiration time formats the default DateTime. The pattern gives
                     // the year, the full month name and a two-digit day.
-                    var resp = @"User:  " + EbayAccount.UserName + "\nToken is " + tsStatus.Status +
-                               @". Expiration: " + tsStatus.ExpirationTime.GetValueOrDefault().ToString("yyyy MMMM dd") +
-                               "\nClick Save button";
-                    return resp;
+                    return @"User:  " + EbayAccount.UserName + "\nToken is " + tsStatus.Status +
+                           @". Expiration: " + tsStatus.ExpirationTime.GetValueOrDefault().ToString("yyyy MMMM dd") +
+                           "\nClick Save button";
                 }
 
                 // With no token there is nothing to query, so no network call is made.
@@ -505,7 +503,7 @@ namespace sylaRix
 
         private void btnChooseBrowser_Click(object sender, EventArgs e)
         {
-            if (sylaRix.Tools.WineEnvironment.IsMac)
+            if (WineEnvironment.IsMac)
             {
                 ChooseMacBrowser();
                 return;
