@@ -43,7 +43,7 @@ public class SearchTests
         CacheManager.AddItem(new DataList { ItemID = "old", FoundTime = new FoundTime(DateTime.UtcNow.AddMinutes(-11)) });
         CacheManager.AddItem(new DataList { ItemID = "recent", FoundTime = new FoundTime(DateTime.UtcNow.AddMinutes(-9)) });
 
-        typeof(CacheManager).GetMethod("_EvictExpired", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { null });
+        typeof(CacheManager).GetMethod("EvictExpired", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { null });
 
         Assert.False(CacheManager.TryGetValue("old", out _));
         Assert.True(CacheManager.TryGetValue("recent", out _));

@@ -15,9 +15,9 @@ internal static class CacheManager
 
     private static readonly TimeSpan CleanupJobInterval = TimeSpan.FromMinutes(1);
 
-    internal static System.Threading.Timer _cleanUpTimer = new System.Threading.Timer(_EvictExpired, null, CleanupJobInterval, CleanupJobInterval);
+    internal static System.Threading.Timer _cleanUpTimer = new System.Threading.Timer(EvictExpired, null, CleanupJobInterval, CleanupJobInterval);
     
-    private static void _EvictExpired(object? state)
+    private static void EvictExpired(object? state)
     {
 #if DEBUG
         if (Debugger.IsAttached)
